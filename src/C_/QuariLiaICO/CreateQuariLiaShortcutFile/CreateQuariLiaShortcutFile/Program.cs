@@ -13,14 +13,14 @@ namespace CreateQuariLiaShortcutFile
 
             using (StreamWriter file = new StreamWriter(desktop_path + "\\예시기업.url"))
             {
-                string currned_execute_point = System.Reflection.Assembly.GetExecutingAssembly().Location;
+                string executable_path = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
                 file.WriteLine("[{000214A0-0000-0000-C000-000000000046}]");
                 file.WriteLine("Prop3 =19,2");
                 file.WriteLine("[InternetShortcut]");
                 file.WriteLine("URL=http://portal.example/");
                 file.WriteLine("IconIndex=0");
-                file.WriteLine("IconFile=" + currned_execute_point);
+                file.WriteLine("IconFile=" + executable_path);
                 file.WriteLine("HotKey=0");
                 file.WriteLine("IDList=");
                 file.Flush();
