@@ -13,7 +13,7 @@ namespace CreateQuariLiaShortcutFile
 
             using (StreamWriter file = new StreamWriter(desktop_path + "\\예시기업.url"))
             {
-                string executable_path = System.Reflection.Assembly.GetExecutingAssembly().Location;
+                string executable_path = Assembly.GetExecutingAssembly().Location;
 
                 file.WriteLine("[{000214A0-0000-0000-C000-000000000046}]");
                 file.WriteLine("Prop3 =19,2");
