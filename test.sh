@@ -1,7 +1,7 @@
 #!/bin/bash
 # Builds the program, runs it under its own Xvfb and checks the shortcut it writes on the desktop.
 set -e
-dir=src/C_/QuariLiaICO/CreateQuariLiaShortcutFile/CreateQuariLiaShortcutFile
+dir=src/CreateQuariLiaShortcutFile
 dotnet build -nologo -v q $dir
 exe=$(realpath $dir/bin/Debug/net48/CreateQuariLiaShortcutFile.exe)
 home=$(mktemp -d)
